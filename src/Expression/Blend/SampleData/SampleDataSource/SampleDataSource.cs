@@ -21,34 +21,34 @@ namespace Expression.Blend.SampleData.SampleDataSource
         {
             add
             {
-                PropertyChangedEventHandler propertyChangedEventHandler = _propertyChanged;
+                PropertyChangedEventHandler current = _propertyChanged;
 
-                PropertyChangedEventHandler propertyChangedEventHandler2;
+                PropertyChangedEventHandler original;
                 // Delegates are immutable, so each pass builds a new combined list and swaps it in
                 // only if no other thread replaced the field meanwhile; otherwise it retries with
                 // the newer value.
                 do
                 {
-                    propertyChangedEventHandler2 = propertyChangedEventHandler;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler) Delegate.Combine(propertyChangedEventHandler2, value);
-                    propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(
-                        ref _propertyChanged, value2, propertyChangedEventHandler2);
-                } while (!ReferenceEquals(propertyChangedEventHandler, propertyChangedEventHandler2));
+                    original = current;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler) Delegate.Combine(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(
+                        ref _propertyChanged, updated, original);
+                } while (!ReferenceEquals(current, original));
             }
             remove
             {
-                PropertyChangedEventHandler propertyChangedEventHandler = _propertyChanged;
+                PropertyChangedEventHandler current = _propertyChanged;
 
-                PropertyChangedEventHandler propertyChangedEventHandler2;
+                PropertyChangedEventHandler original;
                 // Same retry loop as add; removing a handler that is not in the list leaves the
                 // list unchanged.
                 do
                 {
-                    propertyChangedEventHandler2 = propertyChangedEventHandler;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler) Delegate.Remove(propertyChangedEventHandler2, value);
-                    propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(
-                        ref _propertyChanged, value2, propertyChangedEventHandler2);
-                } while (!ReferenceEquals(propertyChangedEventHandler, propertyChangedEventHandler2));
+                    original = current;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler) Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(
+                        ref _propertyChanged, updated, original);
+                } while (!ReferenceEquals(current, original));
             }
         }
     
@@ -108,30 +108,30 @@ namespace Expression.Blend.SampleData.SampleDataSource
         {
             add
             {
-                PropertyChangedEventHandler propertyChangedEventHandler = _propertyChanged;
+                PropertyChangedEventHandler current = _propertyChanged;
 
-                PropertyChangedEventHandler propertyChangedEventHandler2;
+                PropertyChangedEventHandler original;
                 // Same compare-and-swap subscription loop as in SampleDataSource.
                 do
                 {
-                    propertyChangedEventHandler2 = propertyChangedEventHandler;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler) Delegate.Combine(propertyChangedEventHandler2, value);
-                    propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(
-                        ref _propertyChanged, value2, propertyChangedEventHandler2);
-                } while (!ReferenceEquals(propertyChangedEventHandler, propertyChangedEventHandler2));
+                    original = current;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler) Delegate.Combine(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(
+                        ref _propertyChanged, updated, original);
+                } while (!ReferenceEquals(current, original));
             }
             remove
             {
-                PropertyChangedEventHandler propertyChangedEventHandler = _propertyChanged;
+                PropertyChangedEventHandler current = _propertyChanged;
 
-                PropertyChangedEventHandler propertyChangedEventHandler2;
+                PropertyChangedEventHandler original;
                 do
                 {
-                    propertyChangedEventHandler2 = propertyChangedEventHandler;
-                    PropertyChangedEventHandler value2 = (PropertyChangedEventHandler) Delegate.Remove(propertyChangedEventHandler2, value);
-                    propertyChangedEventHandler = System.Threading.Interlocked.CompareExchange(
-                        ref _propertyChanged, value2, propertyChangedEventHandler2);
-                } while (!ReferenceEquals(propertyChangedEventHandler, propertyChangedEventHandler2));
+                    original = current;
+                    PropertyChangedEventHandler updated = (PropertyChangedEventHandler) Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(
+                        ref _propertyChanged, updated, original);
+                } while (!ReferenceEquals(current, original));
             }
         }
 
